@@ -241,6 +241,7 @@ namespace MakePrintFormat
 			this.ListView1.Click += new System.EventHandler(this.ListView1_Click);
 			this.ListView1.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.ListView1_ColumnClick);
 			this.ListView1.SelectedIndexChanged += new System.EventHandler(this.ListView1_SelectedIndexChanged);
+			this.ListView1.VisibleChanged += new System.EventHandler(this.ListView_VisibleChanged);
 			//
 			// TabControl1
 			//
@@ -981,6 +982,7 @@ namespace MakePrintFormat
 			this.ListView2.MultiSelect = false;
 			this.ListView2.Click += new System.EventHandler(this.ListView2_Click);
 			this.ListView2.SelectedIndexChanged += new System.EventHandler(this.ListView2_SelectedIndexChanged);
+			this.ListView2.VisibleChanged += new System.EventHandler(this.ListView_VisibleChanged);
 			//
 			// Label25
 			//
@@ -1219,6 +1221,17 @@ namespace MakePrintFormat
 			this.TabPage4.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
+		}
+
+		// Mono leaves a list's column headers hidden when the list is hidden and shown again: lay them out anew
+		private void ListView_VisibleChanged(object sender, System.EventArgs e)
+		{
+			System.Windows.Forms.ListView Lvw = (System.Windows.Forms.ListView)sender;
+			if (Lvw.Visible)
+			{
+				Lvw.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+				Lvw.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Clickable;
+			}
 		}
 
 		internal System.Windows.Forms.Label Label1;
