@@ -4,7 +4,10 @@ set -euo pipefail
 cd "$(dirname "$0")"
 bash tools/install.sh
 dotnet build src/MakePrintFormat -c Release -nologo -v q
-exe=src/MakePrintFormat/bin/Release/net48/MakePrintFormat.exe
+out=src/MakePrintFormat/bin/Release/net48
+exe=$out/MakePrintFormat.exe
+# the database, made from the shipped schema the first time
+[ -f "$out/RihaMASTER.mdb" ] || sqlite3 "$out/RihaMASTER.mdb" < "$out/RihaMASTER.sql"
 if [ -n "${DISPLAY:-}" ]; then
 	exec mono "$exe"
 fi

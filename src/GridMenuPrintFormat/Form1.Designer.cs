@@ -447,7 +447,7 @@ namespace MakePrintFormat
 			WApath = My.MyProject.Application.Info.DirectoryPath;
 
             string datafile = "ParamMakePrFormatRoot.dat";
-            string DatFile = WApath + "\\" + datafile;
+            string DatFile = WApath + System.IO.Path.DirectorySeparatorChar + datafile;
 			string DBfile;
 
 			Items[1] = "";
@@ -488,7 +488,7 @@ namespace MakePrintFormat
 
 			if ((findi == 0))
 			{
-				DBfile = My.MyProject.Application.Info.DirectoryPath + "\\" + FileNames[0];
+				DBfile = My.MyProject.Application.Info.DirectoryPath + System.IO.Path.DirectorySeparatorChar + FileNames[0];
 
 			}
 
@@ -503,7 +503,7 @@ namespace MakePrintFormat
 			AddMenu();
 
 			//スキーマフォルダ
-			Module1.gstrSchemaPath = Application.StartupPath + @"\" + "schema";
+			Module1.gstrSchemaPath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar + "schema";
 
 		}
 

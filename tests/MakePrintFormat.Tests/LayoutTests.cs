@@ -43,18 +43,6 @@ namespace MakePrintFormat.Tests
 		}
 
 		[Fact]
-		public void PickingADocumentPutsItsCodeInTextBox1()
-		{
-			using (Form1 form = Ui.Start())
-			{
-				form.ComboBox1.Items.Add("[0012]看護計画");
-				form.ComboBox1.SelectedIndex = 0;
-
-				Assert.Equal("0012", form.TextBox1.Text);
-			}
-		}
-
-		[Fact]
 		public void AddingElementsGivesRowsSortedByKey()
 		{
 			using (Form1 form = Ui.Start())

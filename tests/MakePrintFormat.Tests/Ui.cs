@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -11,6 +12,30 @@ namespace MakePrintFormat.Tests
 	// Drives Form1 as a user would: shown, then clicked and answered
 	internal static class Ui
 	{
+		public static readonly string ExeFolder = My.MyProject.Application.Info.DirectoryPath;
+		public static readonly string Database = System.IO.Path.Combine(ExeFolder, "RihaMASTER.mdb");
+
+		// a new RihaMASTER.mdb beside the program, made from the shipped schema, with these rows
+		public static void MakeDatabase(params string[] inserts)
+		{
+			System.IO.File.Delete(Database);
+			Sql(System.IO.File.ReadAllText(System.IO.Path.Combine(ExeFolder, "RihaMASTER.sql")) + string.Join(";", inserts));
+		}
+
+		public static List<string> Sql(string sql)
+		{
+			List<string> rows = new List<string>();
+			using (SqliteConnection cn = new SqliteConnection("Data Source=" + Database))
+			using (SqliteCommand cm = new SqliteCommand(sql, cn))
+			{
+				cn.Open();
+				using (SqliteDataReader dr = cm.ExecuteReader())
+					while (dr.Read())
+						rows.Add(string.Join("|", Enumerable.Range(0, dr.FieldCount).Select(i => dr[i].ToString())));
+			}
+			return rows;
+		}
+
 		public static Form1 Start()
 		{
 			Form1 form = new Form1();
