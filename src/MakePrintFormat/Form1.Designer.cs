@@ -1118,45 +1118,41 @@ namespace MakePrintFormat
 			//
 			// PictureBox7
 			//
-			this.PictureBox7.Location = new System.Drawing.Point(0, 0);
+			// PictureBox7-12 hold the full images out of sight, left of and above the window: hidden,
+			// Mono would not size them to their images
+			this.PictureBox7.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox7.Name = "PictureBox7";
 			this.PictureBox7.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox7.Visible = false;
 			//
 			// PictureBox8
 			//
-			this.PictureBox8.Location = new System.Drawing.Point(0, 0);
+			this.PictureBox8.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox8.Name = "PictureBox8";
 			this.PictureBox8.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox8.Visible = false;
 			//
 			// PictureBox9
 			//
-			this.PictureBox9.Location = new System.Drawing.Point(0, 0);
+			this.PictureBox9.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox9.Name = "PictureBox9";
 			this.PictureBox9.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox9.Visible = false;
 			//
 			// PictureBox10
 			//
-			this.PictureBox10.Location = new System.Drawing.Point(0, 0);
+			this.PictureBox10.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox10.Name = "PictureBox10";
 			this.PictureBox10.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox10.Visible = false;
 			//
 			// PictureBox11
 			//
-			this.PictureBox11.Location = new System.Drawing.Point(0, 0);
+			this.PictureBox11.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox11.Name = "PictureBox11";
 			this.PictureBox11.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox11.Visible = false;
 			//
 			// PictureBox12
 			//
-			this.PictureBox12.Location = new System.Drawing.Point(0, 0);
+			this.PictureBox12.Location = new System.Drawing.Point(-30000, -30000);
 			this.PictureBox12.Name = "PictureBox12";
 			this.PictureBox12.Size = new System.Drawing.Size(10, 10);
-			this.PictureBox12.Visible = false;
 			//
 			// lbltmp
 			//

@@ -49,26 +49,37 @@ namespace MakePrintFormat.Tests
 			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 		}
 
-		// answers the next message box with the button of that caption; the list gets what the box said
-		public static List<string> Answer(string button)
+		// answers the next modal window (message box, file dialog, FrmPrinter) with its button of that caption,
+		// after typing the file name, if any, into a file dialog; the list gets what a message box said
+		public static List<string> Answer(string button, string fileName = null)
 		{
 			List<string> said = new List<string>();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>
 			{
-				foreach (Form box in Application.OpenForms)
-				{
-					FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-					if (text == null)
-						continue;
-					timer.Stop();
-					said.Add((string)text.GetValue(box));
-					box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (box == null)
 					return;
-				}
+				timer.Stop();
+				FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (text != null)
+					said.Add((string)text.GetValue(box));
+				if (fileName != null)
+					box.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = fileName;
+				box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
 			};
 			timer.Start();
 			return said;
+		}
+
+		// lets the timers run until the list has something or a few seconds have passed
+		public static void WaitFor(List<string> said)
+		{
+			for (int i = 0; i < 500 && said.Count == 0; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
 		}
 	}
 }

@@ -286,7 +286,7 @@ namespace MakePrintFormat
 				return;
 
 			strPic = strKey + "_" + strMsg + "_" + Strings.Format(System.DateTime.Now, "yyyyMMddHHmmss") + System.IO.Path.GetExtension(strData);
-			strPic = Module1.gstrSchemaPath + @"\" + strPic;
+			strPic = Module1.gstrSchemaPath + System.IO.Path.DirectorySeparatorChar + strPic;
 			System.IO.File.Copy(strData, strPic, true);
 
 			switch (strMsg)
