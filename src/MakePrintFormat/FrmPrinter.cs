@@ -64,12 +64,12 @@ namespace MakePrintFormat
 			foreach (string strPrinter in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
 				this.ListBox1.Items.Add(strPrinter);
 
-			this.ListBox1.Text = new System.Drawing.Printing.PrinterSettings().PrinterName;
+			this.ListBox1.SelectedItem = new System.Drawing.Printing.PrinterSettings().PrinterName;
 		}
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			Module1.gstrPriterName = this.ListBox1.Text + "";
+			Module1.gstrPriterName = this.ListBox1.SelectedItem + "";
 			Module1.gstrPrintMode = "OK";
 			this.Close();
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MakePrintFormat.Tests
@@ -45,7 +46,7 @@ namespace MakePrintFormat.Tests
 			m_Form.TextBox1.Text = "0001";
 			m_Form.ComboBox15.Text = "画像3";
 
-			Ui.Answer("Open", strPicture);
+			Ui.Answer("Open", box => box.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = strPicture);
 			m_Form.Button17.PerformClick();
 
 			Assert.Matches(@"^0001_画像3_\d{14}\.png$", Files()[0]);

@@ -50,22 +50,21 @@ namespace MakePrintFormat.Tests
 		}
 
 		// answers the next modal window (message box, file dialog, FrmPrinter) with its button of that caption,
-		// after typing the file name, if any, into a file dialog; the list gets what a message box said
-		public static List<string> Answer(string button, string fileName = null)
+		// after filling it in, if asked; the list gets what a message box said
+		public static List<string> Answer(string button, Action<Form> fill = null)
 		{
 			List<string> said = new List<string>();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>
 			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
 				if (box == null)
 					return;
 				timer.Stop();
 				FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				if (text != null)
 					said.Add((string)text.GetValue(box));
-				if (fileName != null)
-					box.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = fileName;
+				fill?.Invoke(box);
 				box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
 			};
 			timer.Start();
