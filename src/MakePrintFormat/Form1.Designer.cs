@@ -277,7 +277,6 @@ namespace MakePrintFormat
 			this.TabPage1.Controls.Add(this.Button5);
 			this.TabPage1.Name = "TabPage1";
 			this.TabPage1.Text = "テキスト";
-			this.TabPage1.UseVisualStyleBackColor = true;
 			//
 			// TabPage2
 			//
@@ -298,7 +297,6 @@ namespace MakePrintFormat
 			this.TabPage2.Controls.Add(this.Button9);
 			this.TabPage2.Name = "TabPage2";
 			this.TabPage2.Text = "直線";
-			this.TabPage2.UseVisualStyleBackColor = true;
 			//
 			// TabPage3
 			//
@@ -336,7 +334,6 @@ namespace MakePrintFormat
 			this.TabPage3.Controls.Add(this.Button11);
 			this.TabPage3.Name = "TabPage3";
 			this.TabPage3.Text = "データ";
-			this.TabPage3.UseVisualStyleBackColor = true;
 			//
 			// TabPage4
 			//
@@ -363,7 +360,6 @@ namespace MakePrintFormat
 			this.TabPage4.Controls.Add(this.Button13);
 			this.TabPage4.Name = "TabPage4";
 			this.TabPage4.Text = "画像";
-			this.TabPage4.UseVisualStyleBackColor = true;
 			this.TabPage4.Click += new System.EventHandler(this.TabPage4_Click);
 			//
 			// Label3
