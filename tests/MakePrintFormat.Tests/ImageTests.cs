@@ -60,6 +60,7 @@ namespace MakePrintFormat.Tests
 			File.Move(Picture(200, 50), Path.Combine(m_Schema, "0001_画像1_20260101000000.png"));
 			File.Move(Picture(40, 120), Path.Combine(m_Schema, "0001_画像6_20260101000000.png"));
 			File.Move(Picture(30, 30), Path.Combine(m_Schema, "0002_画像2_20260101000000.png"));
+			File.Move(Picture(30, 30), Path.Combine(m_Schema, "10001_画像2_20260101000000.png"));
 			m_Form.TextBox1.Text = "0001";
 
 			m_Form.Button15.PerformClick();
@@ -75,6 +76,7 @@ namespace MakePrintFormat.Tests
 		public void DeleteRemovesTheFileAtTheTimersTickOrSaysThereIsNone()
 		{
 			File.Move(Picture(20, 20), Path.Combine(m_Schema, "0001_画像2_20260101000000.png"));
+			File.Move(Picture(20, 20), Path.Combine(m_Schema, "10001_画像5_20260101000000.png"));
 			m_Form.TextBox1.Text = "0001";
 
 			m_Form.ComboBox15.Text = "画像5";
@@ -85,11 +87,11 @@ namespace MakePrintFormat.Tests
 			m_Form.ComboBox15.Text = "画像2";
 			said = Ui.Answer("OK");
 			m_Form.Button18.PerformClick();
-			Assert.Single(Files());
+			Assert.Equal(2, Files().Length);
 			Ui.WaitFor(said);
 
 			Assert.Equal(new[] { "書類コード[0001] 画像No[画像2]を削除しました。" }, said);
-			Assert.Empty(Files());
+			Assert.Equal(new[] { "10001_画像5_20260101000000.png" }, Files());
 		}
 
 		[Fact]

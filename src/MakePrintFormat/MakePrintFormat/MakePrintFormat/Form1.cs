@@ -651,7 +651,7 @@ namespace MakePrintFormat
 				for (i = 1; i <= 6; i++)
 				{
 					iPos = Strings.InStr(fl.Name, strPic[i], CompareMethod.Binary);
-					if (iPos >= 1)
+					if (iPos == 1)
 					{
 						switch (i)
 						{
@@ -836,7 +836,7 @@ namespace MakePrintFormat
 			foreach (System.IO.FileInfo fl in di.GetFiles())
 			{
 				iPos = Strings.InStr(fl.Name, strPic[1], CompareMethod.Binary);
-				if (iPos >= 1)
+				if (iPos == 1)
 				{
 					strFile = fl.FullName;
 					strTmp = "01";
