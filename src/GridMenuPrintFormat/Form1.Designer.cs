@@ -523,7 +523,7 @@ namespace MakePrintFormat
 			int cPointDataNo = 0;
 			string[] Items = new string[21];
 
-			cPointDataNo = ListView1.Items.Count;
+			cPointDataNo = ListView1.SelectedItems.Count;
 			if (cPointDataNo == 0)
 				return;
 
@@ -792,7 +792,9 @@ namespace MakePrintFormat
 			}
 			catch (Exception exp)
 			{
+				cn.Close();
 				MessageBox.Show("SQLアクセスエラー");
+				return;
 			}
 
 

@@ -112,7 +112,7 @@ namespace MakePrintFormat
 			int j = 0;
 			string[] strMS = new string[21];
 			
-			j = ListView2.Items.Count;
+			j = ListView2.SelectedItems.Count;
 			if (j == 0) {
 				// Exit
 				return;

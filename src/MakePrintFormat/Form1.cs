@@ -88,6 +88,7 @@ namespace MakePrintFormat
 
                             pPara1 = Strings.Split(pPara[4] + ",,,,,", ",");
 
+                            printFont1.Dispose();
                             if (Operators.CompareString(pPara[3], "True", false) == 0)                                      // 太く表示 == TRUE
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]), System.Drawing.FontStyle.Bold);
                             else
@@ -225,6 +226,7 @@ namespace MakePrintFormat
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                 }
+                                hatchBrush1.Dispose();
                             }
 
                             break;
@@ -295,6 +297,7 @@ namespace MakePrintFormat
 
                             pPara1 = Strings.Split(pPara[4] + ",,,,,", ",");
 
+                            printFont1.Dispose();
                             if (Operators.CompareString(pPara[3], "True", false) == 0)                                      // 太く表示 == TRUE
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]), System.Drawing.FontStyle.Bold);
                             else

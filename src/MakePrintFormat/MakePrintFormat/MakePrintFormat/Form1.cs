@@ -294,6 +294,8 @@ namespace MakePrintFormat
 				case "画像1":
 					{
 						this.PictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox7.Image != null)
+							this.PictureBox7.Image.Dispose();
 						this.PictureBox7.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic7toPic1();
 						break;
@@ -301,6 +303,8 @@ namespace MakePrintFormat
 				case "画像2":
 					{
 						this.PictureBox8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox8.Image != null)
+							this.PictureBox8.Image.Dispose();
 						this.PictureBox8.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic8toPic2();
 						break;
@@ -308,6 +312,8 @@ namespace MakePrintFormat
 				case "画像3":
 					{
 						this.PictureBox9.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox9.Image != null)
+							this.PictureBox9.Image.Dispose();
 						this.PictureBox9.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic9toPic3();
 						break;
@@ -315,6 +321,8 @@ namespace MakePrintFormat
 				case "画像4":
 					{
 						this.PictureBox10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox10.Image != null)
+							this.PictureBox10.Image.Dispose();
 						this.PictureBox10.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic10toPic4();
 						break;
@@ -322,6 +330,8 @@ namespace MakePrintFormat
 				case "画像5":
 					{
 						this.PictureBox11.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox11.Image != null)
+							this.PictureBox11.Image.Dispose();
 						this.PictureBox11.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic11toPic5();
 						break;
@@ -329,6 +339,8 @@ namespace MakePrintFormat
 				case "画像6":
 					{
 						this.PictureBox12.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+						if (this.PictureBox12.Image != null)
+							this.PictureBox12.Image.Dispose();
 						this.PictureBox12.Image = System.Drawing.Image.FromFile(strData);
 						this.DispPic12toPic6();
 						break;
@@ -378,6 +390,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
@@ -425,6 +438,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
@@ -472,6 +486,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
@@ -519,6 +534,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
@@ -566,6 +582,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
@@ -613,6 +630,7 @@ namespace MakePrintFormat
 			objGraph.ResetTransform();
 			objGraph.ScaleTransform(fRate, fRate);
 			objGraph.DrawImage(pbxF.Image, 0, 0, pbxF.Width, pbxF.Height);
+			objGraph.Dispose();
 			pbxT.Refresh();
 			pbxT.Visible = true;
 			pbxT = null;
