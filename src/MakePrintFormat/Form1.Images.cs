@@ -1,6 +1,5 @@
 using System;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace MakePrintFormat
 {
@@ -9,7 +8,7 @@ namespace MakePrintFormat
 
 		private void Label25_Click(object sender, System.EventArgs e)
 		{
-			string strData = Conversions.ToString(this.Label25.Text + "");
+			string strData = this.Label25.Text + "";
 			string switchValue = this.gpstrTabMode;
 			if (string.Equals(switchValue, "03"))
 			{
@@ -47,7 +46,7 @@ namespace MakePrintFormat
 
 		private void Label26_Click(object sender, System.EventArgs e)
 		{
-			string strData = Strings.Trim(Conversions.ToString(this.Label26.Text + ""));
+			string strData = Strings.Trim(this.Label26.Text + "");
 			string switchValue = this.gpstrTabMode;
 			if (string.Equals(switchValue, "03"))
 			{
@@ -85,7 +84,7 @@ namespace MakePrintFormat
 
 		private void Label27_Click(object sender, System.EventArgs e)
 		{
-			string strData = Conversions.ToString(this.Label27.Text + "");
+			string strData = this.Label27.Text + "";
 			string switchValue = this.gpstrTabMode;
 			if (string.Equals(switchValue, "03"))
 			{
@@ -123,7 +122,7 @@ namespace MakePrintFormat
 
 		private void Label28_Click(object sender, System.EventArgs e)
 		{
-			string strData = Conversions.ToString(this.Label28.Text + "");
+			string strData = this.Label28.Text + "";
 			string switchValue = this.gpstrTabMode;
 			if (string.Equals(switchValue, "03"))
 			{
@@ -161,7 +160,7 @@ namespace MakePrintFormat
 
 		private void Label29_Click(object sender, System.EventArgs e)
 		{
-			string strData = Conversions.ToString(this.Label29.Text + "");
+			string strData = this.Label29.Text + "";
 			string switchValue = this.gpstrTabMode;
 			if (string.Equals(switchValue, "03"))
 			{
@@ -237,12 +236,12 @@ namespace MakePrintFormat
 
 		private void Label13_Click(object sender, System.EventArgs e)
 		{
-			this.TextBox7.Text = Conversions.ToString(this.TextBox5.Text + "");
+			this.TextBox7.Text = this.TextBox5.Text + "";
 		}
 
 		private void Label15_Click(object sender, System.EventArgs e)
 		{
-			this.TextBox8.Text = Conversions.ToString(this.TextBox6.Text + "");
+			this.TextBox8.Text = this.TextBox6.Text + "";
 		}
 
 		private void Button14_Click(object sender, System.EventArgs e)
@@ -256,14 +255,14 @@ namespace MakePrintFormat
 			string strMsg;
 			string strKey;
 
-			strKey = Conversions.ToString(this.TextBox1.Text + "");
+			strKey = this.TextBox1.Text + "";
 			if (Strings.Len(strKey) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("書類を選択して下さい");
 				return;
 			}
 
-			strMsg = Conversions.ToString(this.ComboBox15.Text + "");
+			strMsg = this.ComboBox15.Text + "";
 			if (Strings.Len(strMsg) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("画像Noを選択して下さい");
@@ -278,7 +277,7 @@ namespace MakePrintFormat
 				withBlock.RestoreDirectory = true;
 				strData = "";
 				if (this.OpenFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-					strData = Conversions.ToString(this.OpenFileDialog1.FileName + "");
+					strData = this.OpenFileDialog1.FileName + "";
 
 			}
 
@@ -645,7 +644,7 @@ namespace MakePrintFormat
 			string[] strPic = new string[11];
 			string strDir;
 
-			strKey = Conversions.ToString(this.TextBox1.Text + "");
+			strKey = this.TextBox1.Text + "";
 			if (Strings.Len(strKey) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("書類を選択してください");
@@ -830,14 +829,14 @@ namespace MakePrintFormat
 			string[] strPic = new string[11];
 			string strDir;
 
-			strKey = Conversions.ToString(this.TextBox1.Text + "");
+			strKey = this.TextBox1.Text + "";
 			if (Strings.Len(strKey) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("書類を選択してください");
 				return;
 			}
 
-			strKeyM = Conversions.ToString(this.ComboBox15.Text + "");
+			strKeyM = this.ComboBox15.Text + "";
 			if (Strings.Len(strKeyM) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("画像Noを選択して下さい");

@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -89,7 +88,7 @@ namespace MakePrintFormat
                             pPara1 = Strings.Split(pPara[4] + ",,,,,", ",");
 
                             printFont1.Dispose();
-                            if (Operators.CompareString(pPara[3], "True", false) == 0)                                      // 太く表示 == TRUE
+                            if (pPara[3] == "True")                                      // 太く表示 == TRUE
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]), System.Drawing.FontStyle.Bold);
                             else
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]));
@@ -182,45 +181,45 @@ namespace MakePrintFormat
 
                                 // 枠線の太さ
                                 string strPattern = pPara[5];
-                                if (Operators.CompareString(strPattern, "6", false) == 0)
+                                if (strPattern == "6")
                                     nWidth = 0.2F;
-                                else if (Operators.CompareString(strPattern, "12", false) == 0)
+                                else if (strPattern == "12")
                                     nWidth = 0.4F;
-                                else if (Operators.CompareString(strPattern, "13", false) == 0)
+                                else if (strPattern == "13")
                                     nWidth = 0.6F;
-                                else if (Operators.CompareString(strPattern, "14", false) == 0)
+                                else if (strPattern == "14")
                                     nWidth = 0.8F;
-                                else if (Operators.CompareString(strPattern, "15", false) == 0)
+                                else if (strPattern == "15")
                                     nWidth = 1;
 
                                 BlackPen = new Pen(Color.Black, nWidth);
 
-                                if (Operators.CompareString(strPattern, "6", false) == 0 || Operators.CompareString(strPattern, "12", false) == 0 || Operators.CompareString(strPattern, "13", false) == 0 || Operators.CompareString(strPattern, "14", false) == 0 || Operators.CompareString(strPattern, "15", false) == 0)  // 枠
+                                if (strPattern == "6" || strPattern == "12" || strPattern == "13" || strPattern == "14" || strPattern == "15")  // 枠
                                     g.DrawRectangle(BlackPen, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                 else
                                 {
                                     // 塗りつぶし
-                                    if (Operators.CompareString(strPattern, "7", false) == 0)    // 灰色
+                                    if (strPattern == "7")    // 灰色
                                     {
                                         hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Gray));
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
-                                    else if (Operators.CompareString(strPattern, "8", false) == 0)    // 緑
+                                    else if (strPattern == "8")    // 緑
                                     {
                                         hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Green));
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
-                                    else if (Operators.CompareString(strPattern, "9", false) == 0)    // 黄色
+                                    else if (strPattern == "9")    // 黄色
                                     {
                                         hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Yellow));
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
-                                    else if (Operators.CompareString(strPattern, "10", false) == 0)    // ピンク
+                                    else if (strPattern == "10")    // ピンク
                                     {
                                         hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Pink));
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
-                                    else if (Operators.CompareString(strPattern, "11", false) == 0)    // 青
+                                    else if (strPattern == "11")    // 青
                                     {
                                         hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Blue));
                                         g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
@@ -240,43 +239,43 @@ namespace MakePrintFormat
 
                             strWork1 = Strings.Split(pPara[11] + ",,,", ",");
                             string strCode = strWork1[0];
-                            if (Operators.CompareString(strCode, "A001", false) == 0)
+                            if (strCode == "A001")
                                 pPara[20] = "123456";          // カルテNO
 
-                            else if (Operators.CompareString(strCode, "A002", false) == 0)
+                            else if (strCode == "A002")
                                 pPara[20] = "山田　太郎";      // 氏名(漢字)
 
-                            else if (Operators.CompareString(strCode, "A003", false) == 0)
+                            else if (strCode == "A003")
                                 pPara[20] = "ﾔﾏﾀﾞ　ﾀﾛｳ";        // 氏名（フリガナ 半角）
 
-                            else if (Operators.CompareString(strCode, "A004", false) == 0)
+                            else if (strCode == "A004")
                                 pPara[20] = "M";               // 性別
 
-                            else if (Operators.CompareString(strCode, "A005", false) == 0)
+                            else if (strCode == "A005")
                                 pPara[20] = "1982/01/06";      // 生年月日 西暦
 
-                            else if (Operators.CompareString(strCode, "A006", false) == 0)
+                            else if (strCode == "A006")
                                 pPara[20] = "外科";            // 科
 
-                            else if (Operators.CompareString(strCode, "A007", false) == 0)
+                            else if (strCode == "A007")
                                 pPara[20] = "３F";             // 病棟
 
-                            else if (Operators.CompareString(strCode, "A008", false) == 0)
+                            else if (strCode == "A008")
                                 pPara[20] = "312";             // 病室
 
-                            else if (Operators.CompareString(strCode, "A009", false) == 0)
+                            else if (strCode == "A009")
                                 pPara[20] = Module1.SEI2WA(Strings.Replace("1982/01/06", "/", "", 1, -1));       // 生年月日 和暦
 
-                            else if (Operators.CompareString(strCode, "A010", false) == 0)
+                            else if (strCode == "A010")
                                 pPara[20] = "32";              // 年齢
 
-                            else if (Operators.CompareString(strCode, "A011", false) == 0)
+                            else if (strCode == "A011")
                                 pPara[20] = Strings.Format(DateAndTime.Today, "yyyy/MM/dd");        // 年月日　西暦
 
-                            else if (Operators.CompareString(strCode, "A012", false) == 0)
+                            else if (strCode == "A012")
                                 pPara[20] = Module1.SEI2WA(Strings.Format(DateAndTime.Today, "yyyyMMdd"));        // 年月日　和暦
 
-                            else if (Operators.CompareString(strCode, "A013", false) == 0)
+                            else if (strCode == "A013")
                                 pPara[20] = "男";              // 性別
 
                             // Item(11) = コード,,折返し文字数,チェック文字,開始行,終了行,次ページの折返
@@ -285,11 +284,11 @@ namespace MakePrintFormat
                             if (nCharWidth <= 5)
                                 nCharWidth = 40;
                             strCheck = strWork1[3];
-                            if (Operators.CompareString(strWork1[4], "", false) == 0)
+                            if (strWork1[4] == "")
                                 nStartLine = 1;
                             else
                                 nStartLine = checked((int)Math.Round(Conversion.Val(strWork1[4])));
-                            if (Operators.CompareString(strWork1[5], "", false) == 0)
+                            if (strWork1[5] == "")
                                 nEndLine = 100;
                             else
                                 nEndLine = checked((int)Math.Round(Conversion.Val(strWork1[5])));
@@ -298,7 +297,7 @@ namespace MakePrintFormat
                             pPara1 = Strings.Split(pPara[4] + ",,,,,", ",");
 
                             printFont1.Dispose();
-                            if (Operators.CompareString(pPara[3], "True", false) == 0)                                      // 太く表示 == TRUE
+                            if (pPara[3] == "True")                                      // 太く表示 == TRUE
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]), System.Drawing.FontStyle.Bold);
                             else
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]));
@@ -339,7 +338,7 @@ namespace MakePrintFormat
                                 {
                                     // チェック欄
                                     nVPos = (float)Conversion.Val(pPara[7]);
-                                    if (Operators.CompareString(strCheck, "■■■", false) == 0)
+                                    if (strCheck == "■■■")
                                     {
                                         strMark = "■";
                                         g.DrawString(strMark, printFont1, Brushes.Black, (float)Conversion.Val(pPara[6]), nVPos);
@@ -382,7 +381,7 @@ namespace MakePrintFormat
                                 nPicHeight = 10;
 
                             string strImage = pPara[11];
-                            if (Operators.CompareString(strImage, "画像1", false) == 0)
+                            if (strImage == "画像1")
                             {
                                 pPictureBox = PictureBox7;
                                 if (pPictureBox.Image != null)
@@ -406,7 +405,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像2", false) == 0)
+                            else if (strImage == "画像2")
                             {
                                 pPictureBox = PictureBox8;
                                 if (pPictureBox.Image != null)
@@ -430,7 +429,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像3", false) == 0)
+                            else if (strImage == "画像3")
                             {
                                 pPictureBox = PictureBox9;
                                 if (pPictureBox.Image != null)
@@ -454,7 +453,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像4", false) == 0)
+                            else if (strImage == "画像4")
                             {
                                 pPictureBox = PictureBox10;
                                 if (pPictureBox.Image != null)
@@ -478,7 +477,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像5", false) == 0)
+                            else if (strImage == "画像5")
                             {
                                 pPictureBox = PictureBox11;
                                 if (pPictureBox.Image != null)
@@ -502,7 +501,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像6", false) == 0)
+                            else if (strImage == "画像6")
                             {
                                 pPictureBox = PictureBox12;
                                 if (pPictureBox.Image != null)
@@ -526,7 +525,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像A", false) == 0)
+                            else if (strImage == "画像A")
                             {
                                 pPictureBox = PictureBox7;
                                 if (pPictureBox.Image != null)
@@ -550,7 +549,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像B", false) == 0)
+                            else if (strImage == "画像B")
                             {
                                 pPictureBox = PictureBox8;
                                 if (pPictureBox.Image != null)
@@ -574,7 +573,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像C", false) == 0)
+                            else if (strImage == "画像C")
                             {
                                 pPictureBox = PictureBox9;
                                 if (pPictureBox.Image != null)
@@ -598,7 +597,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像D", false) == 0)
+                            else if (strImage == "画像D")
                             {
                                 pPictureBox = PictureBox10;
                                 if (pPictureBox.Image != null)
@@ -622,7 +621,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像E", false) == 0)
+                            else if (strImage == "画像E")
                             {
                                 pPictureBox = PictureBox11;
                                 if (pPictureBox.Image != null)
@@ -646,7 +645,7 @@ namespace MakePrintFormat
 
                                 pPictureBox = null;
                             }
-                            else if (Operators.CompareString(strImage, "画像F", false) == 0)
+                            else if (strImage == "画像F")
                             {
                                 pPictureBox = PictureBox12;
                                 if (pPictureBox.Image != null)

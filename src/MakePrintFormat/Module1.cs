@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace MakePrintFormat
 {
@@ -28,7 +27,7 @@ namespace MakePrintFormat
 			int ii = 0;
 			for (int jj = 1; jj <= 4; jj++)
 			{
-				if (Operators.CompareString(strDate, gstrEraStart[jj], false) >= 0)
+				if (string.CompareOrdinal(strDate, gstrEraStart[jj]) >= 0)
 					ii = jj;
 			}
 
