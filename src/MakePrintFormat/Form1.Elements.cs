@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -11,7 +10,7 @@ namespace MakePrintFormat
 	{
 		public void OnIniCombo()
 		{
-			OleDbConnection RecSet = default(OleDbConnection);
+			OleDbConnection objConnection = default(OleDbConnection);
 			OleDbCommand objCommand = default(OleDbCommand);
 			OleDbDataAdapter objAdapter = default(OleDbDataAdapter);
 			DataSet objDataSet = default(DataSet);
@@ -38,13 +37,13 @@ namespace MakePrintFormat
 			j = 0;
 			
 			//--------レコードセットを作る
-			RecSet = new OleDbConnection();
+			objConnection = new OleDbConnection();
 			try {
 				//データベースへ接続
-				RecSet.ConnectionString = Module1.gstrConnRihaMASTER;
+				objConnection.ConnectionString = Module1.gstrConnRihaMASTER;
 				
 				objCommand = new OleDbCommand();
-				objCommand.Connection = RecSet;
+				objCommand.Connection = objConnection;
 				
 				strTBL = "M_KangoGrid";
 				objCommand.CommandText = "SELECT * from " + strTBL + " WHERE TitleCode = ? OR TitleCode = '99' ORDER BY DispOrder";
@@ -87,13 +86,13 @@ namespace MakePrintFormat
 				
 			} finally {
 				if (objAdapter != null) {
-					((IDisposable)objAdapter).Dispose();
+					objAdapter.Dispose();
 				}
 				if (objCommand != null) {
-					((IDisposable)objCommand).Dispose();
+					objCommand.Dispose();
 				}
-				if (RecSet != null) {
-					((IDisposable)RecSet).Dispose();
+				if (objConnection != null) {
+					objConnection.Dispose();
 				}
 			}
 			
@@ -214,7 +213,6 @@ namespace MakePrintFormat
 		private void Button5_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			int j = 0;
-			string[] strMS = new string[11];
 			
 			j = ListView1.Items.Count;
 			if (j == 0 || ListView1.SelectedItems.Count == 0) {
@@ -340,7 +338,6 @@ namespace MakePrintFormat
 		private void Button9_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			int j = 0;
-			string[] strMS = new string[11];
 			
 			j = ListView1.Items.Count;
 			if (j == 0 || ListView1.SelectedItems.Count == 0) {
@@ -467,7 +464,6 @@ namespace MakePrintFormat
 		private void Button11_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			int j = 0;
-			string[] strMS = new string[11];
 			
 			j = ListView1.Items.Count;
 			if (j == 0 || ListView1.SelectedItems.Count == 0) {
@@ -596,7 +592,6 @@ namespace MakePrintFormat
 		private void Button13_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			int j = 0;
-			string[] strMS = new string[11];
 			
 			j = ListView1.Items.Count;
 			if (j == 0 || ListView1.SelectedItems.Count == 0) {

@@ -269,17 +269,13 @@ namespace MakePrintFormat
 				return;
 			}
 
-			{
-				var withBlock = this.OpenFileDialog1;
-				withBlock.InitialDirectory = "c:\\";
-				withBlock.Filter = "画像 (*.jpg;*.bmp;*.png)|*.jpg;*.bmp;*.png|全てのファイル (*.*)|*.*";
-				withBlock.FilterIndex = 1;
-				withBlock.RestoreDirectory = true;
-				strData = "";
-				if (this.OpenFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-					strData = this.OpenFileDialog1.FileName + "";
-
-			}
+			this.OpenFileDialog1.InitialDirectory = "c:\\";
+			this.OpenFileDialog1.Filter = "画像 (*.jpg;*.bmp;*.png)|*.jpg;*.bmp;*.png|全てのファイル (*.*)|*.*";
+			this.OpenFileDialog1.FilterIndex = 1;
+			this.OpenFileDialog1.RestoreDirectory = true;
+			strData = "";
+			if (this.OpenFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				strData = this.OpenFileDialog1.FileName + "";
 
 			if (Strings.Len(strData) == 0)
 				return;

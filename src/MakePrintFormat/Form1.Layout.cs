@@ -1,9 +1,7 @@
 using Microsoft.VisualBasic;
 using System;
-using System.CodeDom;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 namespace MakePrintFormat
 {
@@ -430,8 +428,6 @@ namespace MakePrintFormat
 
 		}
 
-
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
 		public void PathSet()
 		{
 			//パス設定
@@ -789,7 +785,7 @@ namespace MakePrintFormat
 				cn.Close();
 
 			}
-			catch (Exception exp)
+			catch (Exception)
 			{
 				cn.Close();
 				MessageBox.Show("SQLアクセスエラー");

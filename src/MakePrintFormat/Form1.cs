@@ -14,17 +14,14 @@ namespace MakePrintFormat
         {
             // Set up objects to draw with.
             Pen BlackPen;
-            Brush BlackBrush;
             SolidBrush hatchBrush1;
             Font printFont1;
-            Font printFont2;
-            Font printFont3;
             Graphics g;
             PictureBox pPictureBox;
             int cnt;
 
-            int nHMax, nWidthMax;                 // 水平に表示できる最大値
-            int nVMax, nHeightMax;                // 縦に表示できる最大値
+            int nWidthMax;                        // 水平に表示できる最大値
+            int nHeightMax;                       // 縦に表示できる最大値
             int cntMax;                           // 最大行数
             int nCharWidth;                       // 折返し文字数
             int nStartLine, nEndLine;             // 印字する行の範囲
@@ -32,7 +29,6 @@ namespace MakePrintFormat
             int nPicWidth, nPicHeight;            // 画像の幅と高さ
             float nWidth;                         // 線の太さ
             float nVPos, nVStep;                  // 行の位置と行間
-            float nFontSize;
             float nMaxLength, nMaxHeight;
             string strCheck;                      // チェック文字
             string strMark;                       // チェック欄の記号
@@ -43,14 +39,8 @@ namespace MakePrintFormat
 
             hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Black));
             printFont1 = new Font("ＭＳ ゴシック", 10);
-            printFont2 = new Font("ＭＳ ゴシック", 14, System.Drawing.FontStyle.Regular);
-            printFont3 = new Font("Wingdings 2", 11, System.Drawing.FontStyle.Regular);
-            BlackBrush = Brushes.Black;
 
             BlackPen = new Pen(Color.Black, 0.6F);
-
-            Pen RedPen;
-            RedPen = new Pen(Color.Magenta, 2);
 
             // Get the printing area for the printer
             g = e.Graphics;
@@ -63,8 +53,7 @@ namespace MakePrintFormat
             if (nLISTITEM == 0)
                 return;
 
-            int loopTo = checked(nLISTITEM - 1);
-            for (int ii = 0; ii <= loopTo; ii = checked(ii + 1))
+            for (int ii = 0; ii <= nLISTITEM - 1; ii++)
             {
                 pPara[1] = (this.ListView1.Items[ii].SubItems[1].Text + "");                                   // 種類 Item(1)   "01":文字  "02":線  "03":取得項目  "04":画像
                 pPara[2] = (this.ListView1.Items[ii].SubItems[2].Text + "");                                   // フォント名 Item(2)
@@ -302,7 +291,6 @@ namespace MakePrintFormat
                             else
                                 printFont1 = new Font(pPara[2], (float)Conversion.Val(pPara1[0]));
 
-                            nFontSize = (float)Conversion.Val(pPara1[0]);
                             lbltmp.Font = new Font(pPara[2], (float)Conversion.Val(pPara1[0]));
                             lbltmp.Text = pPara[2];
 
@@ -389,9 +377,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -412,9 +397,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
@@ -437,9 +419,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -460,9 +439,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
@@ -485,9 +461,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -508,9 +481,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
@@ -533,9 +503,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -556,9 +523,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
@@ -581,9 +545,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -604,9 +565,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
@@ -629,9 +587,6 @@ namespace MakePrintFormat
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
 
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
-
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
 
@@ -652,9 +607,6 @@ namespace MakePrintFormat
                                 {
                                     nWidthMax = pPictureBox.Width;
                                     nHeightMax = pPictureBox.Height;
-
-                                    nVMax = checked((int)(long)Math.Round((double)nHeightMax / nPicHeight));
-                                    nHMax = checked((int)(long)Math.Round((double)nWidthMax / nPicWidth));
 
                                     nMaxLength = (float)((double)nWidthMax / nPicWidth);
                                     nMaxHeight = (float)((double)nHeightMax / nPicHeight);
