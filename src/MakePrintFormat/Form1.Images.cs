@@ -252,7 +252,7 @@ namespace MakePrintFormat
 		{
 			string strData;
 			string strPic;
-			string strMsg;
+			string strGazouNo;
 			string strKey;
 
 			strKey = this.TextBox1.Text + "";
@@ -262,8 +262,8 @@ namespace MakePrintFormat
 				return;
 			}
 
-			strMsg = this.ComboBox15.Text + "";
-			if (Strings.Len(strMsg) == 0)
+			strGazouNo = this.ComboBox15.Text + "";
+			if (Strings.Len(strGazouNo) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("画像Noを選択して下さい");
 				return;
@@ -280,11 +280,11 @@ namespace MakePrintFormat
 			if (Strings.Len(strData) == 0)
 				return;
 
-			strPic = strKey + "_" + strMsg + "_" + Strings.Format(System.DateTime.Now, "yyyyMMddHHmmss") + System.IO.Path.GetExtension(strData);
+			strPic = strKey + "_" + strGazouNo + "_" + Strings.Format(System.DateTime.Now, "yyyyMMddHHmmss") + System.IO.Path.GetExtension(strData);
 			strPic = Module1.gstrSchemaPath + System.IO.Path.DirectorySeparatorChar + strPic;
 			System.IO.File.Copy(strData, strPic, true);
 
-			switch (strMsg)
+			switch (strGazouNo)
 			{
 				case "画像1":
 					{
@@ -820,7 +820,7 @@ namespace MakePrintFormat
 			int iPos;
 			string strTmp;
 			string strKey;
-			string strKeyM;
+			string strGazouNo;
 			string strFile;
 			string[] strPic = new string[11];
 			string strDir;
@@ -832,15 +832,15 @@ namespace MakePrintFormat
 				return;
 			}
 
-			strKeyM = this.ComboBox15.Text + "";
-			if (Strings.Len(strKeyM) == 0)
+			strGazouNo = this.ComboBox15.Text + "";
+			if (Strings.Len(strGazouNo) == 0)
 			{
 				System.Windows.Forms.MessageBox.Show("画像Noを選択して下さい");
 				return;
 			}
 
 			ClearPicture();
-			strPic[1] = strKey + "_" + strKeyM + "_";
+			strPic[1] = strKey + "_" + strGazouNo + "_";
 
 			strDir = Module1.gstrSchemaPath;
 			strTmp = "00";
@@ -863,13 +863,13 @@ namespace MakePrintFormat
 						Timer1.Enabled = true;
 						this.gstrDeleteFile = strFile;
 						this.gstrDocCode = strKey;
-						this.gstrGazouNo = strKeyM;
+						this.gstrGazouNo = strGazouNo;
 
 						break;
 					}
 				default:
 					{
-						System.Windows.Forms.MessageBox.Show("書類コード[" + strKey + "] 画像No[" + strKeyM + "]の画像はありません");
+						System.Windows.Forms.MessageBox.Show("書類コード[" + strKey + "] 画像No[" + strGazouNo + "]の画像はありません");
 						break;
 					}
 			}
@@ -893,13 +893,13 @@ namespace MakePrintFormat
 			if (string.Equals(Module1.gstrPrintMode, "NG"))
 				return;
 
-			if (Strings.Len(Module1.gstrPriterName) <= 2)
+			if (Strings.Len(Module1.gstrPrinterName) <= 2)
 			{
 				Interaction.MsgBox("プリンターを選択して下さい。", MsgBoxStyle.OkOnly, null);
 				return;
 			}
 
-			this.PrintDocument1.PrinterSettings.PrinterName = Module1.gstrPriterName;
+			this.PrintDocument1.PrinterSettings.PrinterName = Module1.gstrPrinterName;
 
 			//プリントレイアウトを横にするとき(Trueで横,Falseで縦)
 			this.PrintDocument1.DefaultPageSettings.Landscape = false;

@@ -14,7 +14,7 @@ namespace MakePrintFormat
         {
             // Set up objects to draw with.
             Pen BlackPen;
-            SolidBrush hatchBrush1;
+            SolidBrush fillBrush;
             Font printFont1;
             Graphics g;
             PictureBox pPictureBox;
@@ -37,7 +37,7 @@ namespace MakePrintFormat
             string[] pPara = new string[21];      // 配列の宣言（データを保存する）
             string[] pPara1 = new string[21];     // 配列の宣言
 
-            hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Black));
+            fillBrush = new SolidBrush(Color.FromArgb(128, Color.Black));
             printFont1 = new Font("ＭＳ ゴシック", 10);
 
             BlackPen = new Pen(Color.Black, 0.6F);
@@ -190,31 +190,31 @@ namespace MakePrintFormat
                                     // 塗りつぶし
                                     if (strPattern == "7")    // 灰色
                                     {
-                                        hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Gray));
-                                        g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
+                                        fillBrush = new SolidBrush(Color.FromArgb(128, Color.Gray));
+                                        g.FillRectangle(fillBrush, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                     else if (strPattern == "8")    // 緑
                                     {
-                                        hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Green));
-                                        g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
+                                        fillBrush = new SolidBrush(Color.FromArgb(128, Color.Green));
+                                        g.FillRectangle(fillBrush, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                     else if (strPattern == "9")    // 黄色
                                     {
-                                        hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Yellow));
-                                        g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
+                                        fillBrush = new SolidBrush(Color.FromArgb(128, Color.Yellow));
+                                        g.FillRectangle(fillBrush, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                     else if (strPattern == "10")    // ピンク
                                     {
-                                        hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Pink));
-                                        g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
+                                        fillBrush = new SolidBrush(Color.FromArgb(128, Color.Pink));
+                                        g.FillRectangle(fillBrush, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                     else if (strPattern == "11")    // 青
                                     {
-                                        hatchBrush1 = new SolidBrush(Color.FromArgb(128, Color.Blue));
-                                        g.FillRectangle(hatchBrush1, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
+                                        fillBrush = new SolidBrush(Color.FromArgb(128, Color.Blue));
+                                        g.FillRectangle(fillBrush, (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[7]), (float)Conversion.Val(pPara[8]) - (float)Conversion.Val(pPara[6]), (float)Conversion.Val(pPara[9]) - (float)Conversion.Val(pPara[7]));
                                     }
                                 }
-                                hatchBrush1.Dispose();
+                                fillBrush.Dispose();
                             }
 
                             break;

@@ -69,7 +69,7 @@ namespace MakePrintFormat
 
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			Module1.gstrPriterName = this.ListBox1.SelectedItem + "";
+			Module1.gstrPrinterName = this.ListBox1.SelectedItem + "";
 			Module1.gstrPrintMode = "OK";
 			this.Close();
 		}

@@ -7,7 +7,7 @@ namespace MakePrintFormat
 		public static string gstrConnRihaMASTER = "";       // データベース接続文字列
 		public static string gstrSchemaPath = "";           // 画像フォルダ
 		public static string gstrPrintMode = "";            // "OK":印刷  "NG":キャンセル
-		public static string gstrPriterName = "";           // プリンター名
+		public static string gstrPrinterName = "";          // プリンター名
 		public static string gstrNextPage = "";             // 次ページの折返
 		public static string[] gstrOnelineChar = new string[101];  // 折返した行 (1～100)
 
